@@ -1,0 +1,60 @@
+using System.Collections.Generic;
+using UnityEngine;
+using ValheimLib;
+using ValheimLib.ODB;
+using Totem.Util;
+
+namespace Totem.Items.Totem {
+    public static class ItemData {
+        public const string TokenName = "$custom_item_Etotem";
+        public const string TokenValue = "Eikthyr Totem";
+
+        public const string TokenDescriptionName = "$custom_item_etotem_description";
+        public const string TokenDescriptionValue = "Eikthyr Totem gives you Eikthyr's abilty as a passive";
+
+        public const string CraftingStationPrefabName = "piece_workbench";
+
+        public static CustomItem CustomItem;
+        public static CustomRecipe CustomRecipe;
+
+        /// <summary>
+        /// Registers the totem item, its recipe and both display strings; the item is added before
+        /// the recipe, which points at the same prefab.
+        /// </summary>
+        internal static void Init(int recipediffculty) {
+            AddCustomItem();
+            AddCustomRecipe(recipediffculty);
+            Language.AddToken(TokenName, TokenValue);
+            Language.AddToken(TokenDescriptionName, TokenDescriptionValue);
+        }
+        private static void AddCustomRecipe(int recipediffculty) {
+            var recipe = ScriptableObject.CreateInstance<Recipe>();
+            recipe.m_item = AssetHelper.TotemPrefab.GetComponent<ItemDrop>();
+            // The workbench must be at level 3 to craft the totem.
+            recipe.m_minStationLevel = 3;
+            // Setting 1 costs 10 RoundLog, 2 TrophyEikthyr and 10 FineWood; setting 2 doubles the
+            // trophies to 4 and adds one GoblinTotem.
+            var recipe1before2 = new List<Piece.Requirement>() { MockRequirement.Create("RoundLog", 10), MockRequirement.Create("TrophyEikthyr", 2), MockRequirement.Create("FineWood", 10) };
+            var recipe1after2 = new List<Piece.Requirement>() { MockRequirement.Create("RoundLog", 10), MockRequirement.Create("TrophyEikthyr", 4), MockRequirement.Create("FineWood", 10), MockRequirement.Create("GoblinTotem", 1) };
+            // Only 1 and 2 set m_resources; any other value leaves the recipe with whatever
+            // resources a new Recipe has by default.
+            if (recipediffculty == 1) {
+                recipe.m_resources = recipe1before2.ToArray();
+
+            }
+            if (recipediffculty == 2) {
+                recipe.m_resources = recipe1after2.ToArray();
+            }
+                // The workbench is given by prefab name through Mock, so fixReference: true is
+                // passed on the recipe below.
+                recipe.m_craftingStation = Mock<CraftingStation>.Create(CraftingStationPrefabName);
+            CustomRecipe = new CustomRecipe(recipe, fixReference: true, requireOnAllRecipe: true);
+            ObjectDBHelper.Add(CustomRecipe);
+        }
+
+        private static void AddCustomItem() {
+            CustomItem = new CustomItem(AssetHelper.TotemPrefab, fixReference: true);
+            ObjectDBHelper.Add(CustomItem);
+        }
+    }
+}
