@@ -21,13 +21,13 @@ namespace Totem.Items.Totem {
         /// Registers the totem item, its recipe and both display strings; the item is added before
         /// the recipe, which points at the same prefab.
         /// </summary>
-        internal static void Init(int recipediffculty) {
+        internal static void Init(int recipeDifficulty) {
             AddCustomItem();
-            AddCustomRecipe(recipediffculty);
+            AddCustomRecipe(recipeDifficulty);
             Language.AddToken(TokenName, TokenValue);
             Language.AddToken(TokenDescriptionName, TokenDescriptionValue);
         }
-        private static void AddCustomRecipe(int recipediffculty) {
+        private static void AddCustomRecipe(int recipeDifficulty) {
             var recipe = ScriptableObject.CreateInstance<Recipe>();
             recipe.m_item = AssetHelper.TotemPrefab.GetComponent<ItemDrop>();
             // The workbench must be at level 3 to craft the totem.
@@ -38,11 +38,11 @@ namespace Totem.Items.Totem {
             var recipe1after2 = new List<Piece.Requirement>() { MockRequirement.Create("RoundLog", 10), MockRequirement.Create("TrophyEikthyr", 4), MockRequirement.Create("FineWood", 10), MockRequirement.Create("GoblinTotem", 1) };
             // Only 1 and 2 set m_resources; any other value leaves the recipe with whatever
             // resources a new Recipe has by default.
-            if (recipediffculty == 1) {
+            if (recipeDifficulty == 1) {
                 recipe.m_resources = recipe1before2.ToArray();
 
             }
-            if (recipediffculty == 2) {
+            if (recipeDifficulty == 2) {
                 recipe.m_resources = recipe1after2.ToArray();
             }
                 // The workbench is given by prefab name through Mock, so fixReference: true is
