@@ -34,16 +34,16 @@ namespace Totem.Items.Totem {
             recipe.m_minStationLevel = 3;
             // Setting 1 costs 10 RoundLog, 2 TrophyEikthyr and 10 FineWood; setting 2 doubles the
             // trophies to 4 and adds one GoblinTotem.
-            var recipe1before2 = new List<Piece.Requirement>() { MockRequirement.Create("RoundLog", 10), MockRequirement.Create("TrophyEikthyr", 2), MockRequirement.Create("FineWood", 10) };
-            var recipe1after2 = new List<Piece.Requirement>() { MockRequirement.Create("RoundLog", 10), MockRequirement.Create("TrophyEikthyr", 4), MockRequirement.Create("FineWood", 10), MockRequirement.Create("GoblinTotem", 1) };
+            var difficulty1Resources = new List<Piece.Requirement>() { MockRequirement.Create("RoundLog", 10), MockRequirement.Create("TrophyEikthyr", 2), MockRequirement.Create("FineWood", 10) };
+            var difficulty2Resources = new List<Piece.Requirement>() { MockRequirement.Create("RoundLog", 10), MockRequirement.Create("TrophyEikthyr", 4), MockRequirement.Create("FineWood", 10), MockRequirement.Create("GoblinTotem", 1) };
             // Only 1 and 2 set m_resources; any other value leaves the recipe with whatever
             // resources a new Recipe has by default.
             if (recipeDifficulty == 1) {
-                recipe.m_resources = recipe1before2.ToArray();
+                recipe.m_resources = difficulty1Resources.ToArray();
 
             }
             if (recipeDifficulty == 2) {
-                recipe.m_resources = recipe1after2.ToArray();
+                recipe.m_resources = difficulty2Resources.ToArray();
             }
                 // The workbench is given by prefab name through Mock, so fixReference: true is
                 // passed on the recipe below.
